@@ -140,11 +140,11 @@ namespace NewF
             Canvas.Left = panel1.Width;
             Canvas.Height = this.Height - 70;
             timer1.Enabled = true;
-            Pano.Clear(Color.GhostWhite);
 
             L2.Location = new Point(L2.Location.X, Canvas.Height / 2 - L2.Height / 2);
             L3.Location = new Point(L3.Location.X, Canvas.Height - L3.Height);
             Pano = Canvas.CreateGraphics();
+            Pano.Clear(Color.GhostWhite);
             H = Canvas.Height;
             W = Canvas.Width;
         }
