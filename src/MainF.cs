@@ -60,7 +60,7 @@ namespace NewF
                 int X = Convert.ToInt32(a + e.Location.X / Wy);
                 if (isCliced)
                 {
-                    double k = (e.Location.Y - StartPosition.Y) / (e.Location.X - StartPosition.X);
+                    double k = (e.Location.Y - StartPosition.Y) / (double)(e.Location.X - StartPosition.X);
                     var p1 = e.Location.X > StartPosition.X ? StartPosition : e.Location;
                     var p2 = e.Location.X <= StartPosition.X ? StartPosition : e.Location;
 
@@ -69,7 +69,7 @@ namespace NewF
 
                     for (int dx = dx1; dx < dx2; dx++)
                     {
-                        Func[dx] = FY(k * dx * Wy + p1.Y);
+                        Func[dx] = FY(k * (dx - dx1) * Wy + p1.Y);
                     }
 
                     StartPosition = e.Location;

@@ -169,5 +169,28 @@ namespace NewF.Tests
             Assert.Equal(form.Width - Get<Panel>(form, "panel1").Width - 12, canvas.Width);
             Assert.Equal(form.Height - 70, canvas.Height);
         }
+
+        [Fact]
+        public void MouseStrokeSetsStraightSegments()
+        {
+            var canvas = Get<Panel>(form, "Canvas");
+            SetRange(form, 0, canvas.Width); // одна точка на пиксель
+            double Hy = canvas.Height / 256.0;
+            Func<double, double> value = y => (canvas.Height / 2 - y) / Hy;
+            var stroke = new[] { new Point(100, 60), new Point(110, 20), new Point(200, 50) }; // крутой, затем пологий
+            Raise(canvas, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 100, 60, 0));
+            foreach (var p in stroke.Skip(1))
+                Raise(canvas, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, p.X, p.Y, 0));
+            Raise(canvas, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 200, 50, 0));
+
+            string[] saved = Saved(form, "stroke.f");
+            for (int i = 0; i < 2; i++)
+                for (int x = stroke[i].X; x < stroke[i + 1].X; x++)
+                {
+                    double y = stroke[i].Y + (stroke[i + 1].Y - stroke[i].Y) * (x - stroke[i].X) / (double)(stroke[i + 1].X - stroke[i].X);
+                    Assert.InRange(Convert.ToInt32(saved[1 + x], 16), value(y) - 1, value(y) + 1);
+                }
+            Assert.Equal("(200," + Math.Round(value(50)) + ")", Get<Label>(form, "Coordinates").Text);
+        }
     }
 }
