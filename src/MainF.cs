@@ -45,6 +45,7 @@ namespace NewF
 
 
             int X = Convert.ToInt32(a + x / Wy);
+            if (X >= size) return;
             if (y > H / 2) { Func[X] = Convert.ToByte(y / Hy); }
             else
                 Func[X] = Convert.ToByte((H / 2 - y) / Hy);
@@ -166,6 +167,7 @@ namespace NewF
                 m = 0;
                 DrawW();
             }
+            else if (b > size) DrawW();
             else
             {
                 Per.Text = string.Format("Период={0:f3}п", T / 2 / Math.PI);
@@ -232,7 +234,7 @@ namespace NewF
                 }
                 sw.Close();
             }
-            catch { }
+            catch { MessageBox.Show("Не удалось сохранить файл"); }
         }
 
         private void open_Click(object sender, EventArgs e)
@@ -300,7 +302,7 @@ namespace NewF
             }
             catch
             {
-
+                MessageBox.Show("Не удалось сохранить файл");
             }
         }
 

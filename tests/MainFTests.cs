@@ -65,18 +65,19 @@ namespace NewF.Tests
         static string Message(Action act)
         {
             string text = null;
-            var t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
+            using (var t = new Timer { Interval = 100 })
             {
-                foreach (var box in Application.OpenForms.Cast<Form>().Where(x => !(x is MainF)).ToList())
+                t.Tick += (s, e) =>
                 {
-                    text = text ?? (string)box.GetType().GetField("msgbox_text", Inner).GetValue(box);
-                    box.Close();
-                }
-            };
-            t.Start();
-            act();
-            t.Dispose();
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(x => !(x is MainF)).ToList())
+                    {
+                        text = text ?? (string)box.GetType().GetField("msgbox_text", Inner).GetValue(box);
+                        box.Close();
+                    }
+                };
+                t.Start();
+                act();
+            }
             return text;
         }
 
@@ -105,6 +106,8 @@ namespace NewF.Tests
                 Assert.Equal(string.Format("Период={0:f3}п", m / 30000.0), Get<Label>(form, "Per").Text);
                 Assert.Equal(SinHex(14500, 16500, m), Saved(form, "sin" + m + ".f").Skip(1));
             }
+            SetRange(form, 0, 30001); // b за пределами буфера
+            Assert.Equal("Ошибка [a, b]", Message(() => Click(form, "SinUs")));
         }
 
         [Fact]
@@ -133,6 +136,8 @@ namespace NewF.Tests
                 Assert.Equal("50", Get<MaskedTextBox>(fresh, "BT_").Text);
                 Assert.Equal(saved, Saved(fresh, "again.f"));
             }
+            SetRange(form, 0, 30001);
+            Assert.Equal("Не удалось сохранить файл", Message(() => FileOk(form, "Save", "big.f")));
         }
 
         [Fact]
@@ -152,6 +157,8 @@ namespace NewF.Tests
             string[] lines = File.ReadAllLines(FileOk(form, "Export", "e.txt"));
             string[] hex = Enumerable.Range(560, 40).Select(j => Sin(j, 1).ToString("x2")).ToArray();
             Assert.Equal(new[] { string.Join(" ", hex.Take(16)), string.Join(" ", hex.Skip(16).Take(16)), string.Join(" ", hex.Skip(32)) + " " }, lines);
+            SetRange(form, 0, 30001);
+            Assert.Equal("Не удалось сохранить файл", Message(() => FileOk(form, "Export", "big.txt")));
         }
 
         [Fact]
@@ -191,6 +198,8 @@ namespace NewF.Tests
                     Assert.InRange(Convert.ToInt32(saved[1 + x], 16), value(y) - 1, value(y) + 1);
                 }
             Assert.Equal("(200," + Math.Round(value(50)) + ")", Get<Label>(form, "Coordinates").Text);
+            SetRange(form, 0, 60000); // нажатие за концом буфера ничего не пишет
+            Raise(canvas, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, canvas.Width - 1, 60, 0));
         }
     }
 }
