@@ -158,7 +158,7 @@ namespace NewF
         private void SinUs_Click(object sender, EventArgs e)
         {
             double T = m * 2 * Math.PI / Convert.ToDouble(size);
-            double peremenna;
+            double sinValue;
             int a = Convert.ToInt32(AT_.Text);
             int b = Convert.ToInt32(BT_.Text);
 
@@ -178,8 +178,8 @@ namespace NewF
                     Func[j] = 0;
                 for (int j = a; j < b; j++)
                 {
-                    peremenna = Math.Sin(j * T) * 127;
-                    if (peremenna > 0) Func[j] = Convert.ToByte(peremenna); else Func[j] = Convert.ToByte(128 + Math.Abs(peremenna));
+                    sinValue = Math.Sin(j * T) * 127;
+                    if (sinValue > 0) Func[j] = Convert.ToByte(sinValue); else Func[j] = Convert.ToByte(128 + Math.Abs(sinValue));
                 }
 
                 DrawW();
