@@ -12,7 +12,7 @@ namespace NewF
     {
         const int N = 0x100;
         const int size = 30000;
-        Point StartPosition;
+        Point LastPosition;
         bool isCliced = false;
         Pen pen = new Pen(Color.Black);
         byte[] Func = new byte[size];
@@ -26,7 +26,7 @@ namespace NewF
         private void Canvas_MouseDown(object sender, MouseEventArgs e)
         {
             isCliced = true;
-            StartPosition = e.Location;
+            LastPosition = e.Location;
             setXY(e.Location.X, e.Location.Y);
         }
 
@@ -61,9 +61,9 @@ namespace NewF
                 int X = Convert.ToInt32(a + e.Location.X / Wy);
                 if (isCliced)
                 {
-                    double k = (e.Location.Y - StartPosition.Y) / (double)(e.Location.X - StartPosition.X);
-                    var p1 = e.Location.X > StartPosition.X ? StartPosition : e.Location;
-                    var p2 = e.Location.X <= StartPosition.X ? StartPosition : e.Location;
+                    double k = (e.Location.Y - LastPosition.Y) / (double)(e.Location.X - LastPosition.X);
+                    var p1 = e.Location.X > LastPosition.X ? LastPosition : e.Location;
+                    var p2 = e.Location.X <= LastPosition.X ? LastPosition : e.Location;
 
                     int dx1 = FX(p1.X);
                     int dx2 = FX(p2.X);
@@ -73,7 +73,7 @@ namespace NewF
                         Func[dx] = FY(k * (dx - dx1) * Wy + p1.Y);
                     }
 
-                    StartPosition = e.Location;
+                    LastPosition = e.Location;
                 }
                 Coordinates.Text = "(" + X + "," + FY(e.Location.Y) + ")";
             }
